@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Infragistics.Windows.DataPresenter;
-using Infragistics.Windows.Editors;
 using Infragistics.Windows.DataPresenter.Events;
 using WpfApplication233.ViewModel;
 
