@@ -86,14 +86,15 @@ namespace Infragistics.Windows.DataPresenter
         // The rows scroll by item, so the vertical offset is the first row in view and the viewport counts the rows shown.
         public Record[] GetRecordsInView(bool includeChildRecords)
         {
-            int first = (int)RowsView.VerticalOffset;
-            int end = Math.Min(Items.Count, first + (int)Math.Ceiling(RowsView.ViewportHeight));
-            List<object> inView = new List<object>();
+            ScrollViewer view = RowsView;
+            int first = (int)view.VerticalOffset;
+            int end = Math.Min(Items.Count, first + (int)Math.Ceiling(view.ViewportHeight));
+            List<Record> inView = new List<Record>();
             for (int i = first; i < end; i++)
             {
-                inView.Add(Items[i]);
+                inView.Add(recordOfItem[Items[i]]);
             }
-            return ToRecords(inView).ToArray();
+            return inView.ToArray();
         }
 
         List<Record> ToRecords(IEnumerable items)
