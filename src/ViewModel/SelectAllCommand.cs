@@ -17,13 +17,13 @@ namespace WpfApplication233.ViewModel
         public void Execute(object parameter)
         {
           VM vm=  Application.Current.Resources["vm"] as VM;
-            vm.SelectAll = true;
             XamDataGrid grid = parameter as XamDataGrid;
             Record[] records = grid.GetRecordsInView(false);
             foreach (Record r in records)
             {
                 r.IsSelected = true;
             }
+            vm.SelectAll = true;
 
             MessageBox.Show(grid.SelectedItems.Records.Count.ToString());
         }

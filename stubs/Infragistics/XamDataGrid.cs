@@ -31,7 +31,6 @@ namespace Infragistics.Windows.DataPresenter
 
         Dictionary<object, Record> recordOfItem = new Dictionary<object, Record>();
         SelectedItemHolder selectedItems;
-        bool selectingFromCode = false;
 
         public new SelectedItemHolder SelectedItems
         {
@@ -112,10 +111,9 @@ namespace Infragistics.Windows.DataPresenter
             return base.SelectedItems.Contains(item);
         }
 
-        // A selection set from code raises no SelectedItemsChanging or SelectedItemsChanged.
+        // A selection set from code raises SelectedItemsChanging and SelectedItemsChanged, as a user's does.
         internal void SelectItem(object item, bool selected)
         {
-            selectingFromCode = true;
             if (selected)
             {
                 base.SelectedItems.Add(item);
@@ -124,22 +122,18 @@ namespace Infragistics.Windows.DataPresenter
             {
                 base.SelectedItems.Remove(item);
             }
-            selectingFromCode = false;
         }
 
         protected override void OnSelectionChanged(SelectionChangedEventArgs e)
         {
             base.OnSelectionChanged(e);
-            if (!selectingFromCode)
+            if (SelectedItemsChanging != null)
             {
-                if (SelectedItemsChanging != null)
-                {
-                    SelectedItemsChanging(this, new SelectedItemsChangingEventArgs());
-                }
-                if (SelectedItemsChanged != null)
-                {
-                    SelectedItemsChanged(this, new SelectedItemsChangedEventArgs());
-                }
+                SelectedItemsChanging(this, new SelectedItemsChangingEventArgs());
+            }
+            if (SelectedItemsChanged != null)
+            {
+                SelectedItemsChanged(this, new SelectedItemsChangedEventArgs());
             }
         }
 
